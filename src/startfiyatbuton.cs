@@ -111,9 +111,7 @@ public class startfiyatbuton : MonoBehaviour {
 	{
 		if (driftpist1==0)
 		{
-			// The check here is against 15000 but 24000 is subtracted, so with 15000 gold the
-			// stored total becomes -9000.
-			if(altin>=15000)
+			if(altin>=24000)
 			{
 				PlayerPrefs.SetInt("altin", altin-24000);
 				PlayerPrefs.SetInt("driftpist1",1);
