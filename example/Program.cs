@@ -20,12 +20,12 @@ public class Scene
 
 	public static void Main (string[] args)
 	{
-		var inputs = args.Skip (1).Where (a => a.Contains ('='));
-		foreach (var input in inputs.Where (a => !a.Split ('=')[0].Contains ('.')))
-			PlayerPrefs.SetInt (input.Split ('=')[0], int.Parse (input.Split ('=')[1]));
+		var inputs = args.Skip (1).Where (a => a.Contains ('=')).Select (a => a.Split ('=', 2)).ToList ();
+		foreach (var input in inputs.Where (i => !i[0].Contains ('.')))
+			PlayerPrefs.SetInt (input[0], int.Parse (input[1]));
 		var scene = new Scene (scripts.GetType (args[0], true));
-		foreach (var input in inputs.Where (a => a.Split ('=')[0].Contains ('.')))
-			scene.Set (input.Split ('=')[0], input.Split ('=')[1]);
+		foreach (var input in inputs.Where (i => i[0].Contains ('.')))
+			scene.Set (input[0], input[1]);
 		scene.Begin ();
 		foreach (var button in args.Skip (1).Where (a => !a.Contains ('=')))
 			if (!scene.Press (button))
@@ -98,10 +98,11 @@ public class Scene
 	public bool Press (string method)
 	{
 		var found = script.GetType ().GetMethod (method, Type.EmptyTypes);
-		found?.Invoke (script, null);
-		if (found != null)
-			Frame ();
-		return found != null;
+		if (found == null)
+			return false;
+		found.Invoke (script, null);
+		Frame ();
+		return true;
 	}
 
 	public void Print ()

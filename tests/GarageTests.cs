@@ -56,9 +56,9 @@ public class GarageTests : SceneTest
 	[Fact]
 	public void RaceCarInUseIsTurnedOnAndPainted ()
 	{
-		Save ("doganuse", 1);
-		Save ("bodyboya", 2);
-		Save ("tekerboya", 4);
+		PlayerPrefs.SetInt ("doganuse", 1);
+		PlayerPrefs.SetInt ("bodyboya", 2);
+		PlayerPrefs.SetInt ("tekerboya", 4);
 		var car = Build<arabakontrol> ();
 		scene.Begin ();
 		Assert.True (car.dogan.activeSelf && car.dogancam.activeSelf);
