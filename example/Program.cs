@@ -77,7 +77,8 @@ public class Scene
 	// Class.field=value: a field of the scene's script, or a static one of any class of src/.
 	public void Set (string classField, string value)
 	{
-		var field = scripts.GetType (classField.Split ('.')[0], true).GetField (classField.Split ('.')[1]);
+		var names = classField.Split ('.');
+		var field = scripts.GetType (names[0], true).GetField (names[1]);
 		field.SetValue (field.IsStatic ? null : script, Convert.ChangeType (value, field.FieldType));
 	}
 
