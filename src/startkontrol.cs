@@ -108,8 +108,8 @@ public class startkontrol : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// -1 is Unity's SleepTimeout.NeverSleep, which keeps the screen on; it is set every frame.
-		Screen.sleepTimeout = ((int) -1.0);
+		// Keeps the screen on; it is set every frame.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 	}
 	private static System.Action<bool> hv;
