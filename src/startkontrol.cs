@@ -112,5 +112,4 @@ public class startkontrol : MonoBehaviour {
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 	}
-	private static System.Action<bool> hv;
 }
